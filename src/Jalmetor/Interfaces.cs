@@ -201,4 +201,22 @@ namespace Jalmetor
     public interface IUserOnLogout{
         void OnLogout(UserAgent user, bool result);
     }
+
+    /// <summary>
+    /// Every session event that AddSessionListener hooks; the two error interfaces are cast there,
+    /// not inherited here.
+    /// </summary>
+    public interface ISessionListener : ISessionOnConnect, ISessionOnAuthentication, ISessionOnChannelList,
+        ISessionOnChannelInfo, ISessionOnDisconnect, ISessionOnForceDisconnect
+    {
+    }
+
+    /// <summary>
+    /// Every user event that AddUserListener hooks.
+    /// </summary>
+    public interface IUserListener : IUserOnLogin, IUserOnRelogin, IUserOnAutoJoinRoom, IUserOnCreateRoom,
+        IUserOnJoinRoom, IUserOnNamedRoomJoin, IUserOnLeaveRoom, IUserOnForceLeaveRoom, IUserOnMoveChannel,
+        IUserOnSnapshot, IUserOnForceLogout, IUserOnErrorCommand, IUserOnErrorCustomCommand, IUserOnLogout
+    {
+    }
 }

@@ -12,6 +12,7 @@ namespace Jalmetor
 	using Jalmetor.Network;
 	using Jalmetor.Defines.Enums;
 	using Jalmetor.Core.JalmetorModel;
+	using Header = Jalmetor.Core.JalmetorModel.Header;
 	using Jalmetor.Network.Message;
 
 	/// <summary>

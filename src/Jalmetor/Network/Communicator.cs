@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Base;
 using Google.Protobuf;
+using System.Collections.Concurrent;
 using SuperSocket.ClientEngine;
 using Jalmetor.Core.JalmetorModel;
 using Jalmetor.Core.JalmetorModels;

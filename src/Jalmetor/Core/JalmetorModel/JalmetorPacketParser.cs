@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Collections.Concurrent;
 using SuperSocket.ClientEngine;
 using Google.Protobuf;
 
