@@ -141,6 +141,7 @@ namespace Jalmetor.Core.JalmetorModels
             // A fresh session is created per connect, so handlers from an older session are not
             // reattached.
             tcpSession = new AsyncTcpSession();
+            tcpSession.Proxy = new DirectConnector();
             Init();
 
             IPAddress addr = null;
@@ -176,6 +177,36 @@ namespace Jalmetor.Core.JalmetorModels
             tcpSession.Closed -= JalmetorSocket.Disconnect;
             tcpSession.DataReceived -= JalmetorSocket.TcpDataReceivedEventArgs;
             tcpSession.Error -= JalmetorSocket.Errors;
+        }
+    }
+
+    /// <summary>
+    /// SuperSocket.ClientEngine starts a connect with Socket.ConnectAsync and drops its result, so a
+    /// connect that completes at once (as on loopback, now and then) never raises Connected or
+    /// Error. Set as the session's proxy, this connects straight to the end point and always
+    /// reports back.
+    /// </summary>
+    class DirectConnector : IProxyConnector
+    {
+        public event EventHandler<ProxyEventArgs> Completed;
+
+        public void Connect(EndPoint remoteEndPoint)
+        {
+            var socket = new System.Net.Sockets.Socket(System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+            socket.BeginConnect(remoteEndPoint, result =>
+            {
+                try
+                {
+                    socket.EndConnect(result);
+                }
+                catch (Exception e)
+                {
+                    socket.Dispose();
+                    Completed(this, new ProxyEventArgs(e));
+                    return;
+                }
+                Completed(this, new ProxyEventArgs(socket));
+            }, null);
         }
     }
 }

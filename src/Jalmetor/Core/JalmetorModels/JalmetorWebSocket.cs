@@ -53,6 +53,7 @@ namespace Jalmetor.Core.JalmetorModels
             // "/jalmetor" path are appended here.
             string url = string.Format("{0}:{1}/jalmetor", ip, port);
             webSocket = new WebSocket(url);
+            webSocket.Proxy = new DirectConnector();
             Init();
             webSocket.Open();
         }
