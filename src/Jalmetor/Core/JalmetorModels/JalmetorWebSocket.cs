@@ -71,17 +71,22 @@ namespace Jalmetor.Core.JalmetorModels
         }
 
         /// <summary>
-        /// Closes first and detaches afterwards, so a Closed event raised during Close still
-        /// reaches OnClosed.
+        /// WebSocket4Net raises Closed only after the close handshake, on its own thread, when the
+        /// session may be gone. So the handlers are detached first and, if the socket was open,
+        /// OnClosed is called here, once, as the TCP socket's Close raises Closed.
         /// </summary>
         public void Close()
         {
-            webSocket.Close();
-
             webSocket.Opened -= OnOpened;
             webSocket.Closed -= OnClosed;
             webSocket.DataReceived -= OnReceived;
             webSocket.Error -= OnError;
+
+            webSocket.Close();
+            if (isConnected)
+            {
+                OnClosed(webSocket, System.EventArgs.Empty);
+            }
         }
 
         public bool IsConnected() 
