@@ -111,9 +111,9 @@ namespace Jalmetor.Tests
             Assert.Equal(true, Expect("OnConnect")[0]);
         }
 
-        protected string Authenticate()
+        protected string Authenticate(string account = null)
         {
-            string account = Unique("account");
+            account = account ?? Unique("account");
             session.Authenticate("device", account, "password");
             Assert.Equal(true, Expect("OnAuthentication")[0]);
             return account;
