@@ -305,8 +305,10 @@ namespace Jalmetor.Network.Message
         public void Receive(SessionAgent session, JalmetorPacket packet)
         {
             // Clear runs before the session is notified, so OnDisconnect handlers already see a
-            // closed, unauthenticated client.
+            // closed, unauthenticated client. A socket still open raises Closed in Clear, which
+            // queues a second close for this same disconnect; the flush after it drops that one.
             Communicator.Clear();
+            Communicator.FlushNetworkQueue();
             Communicator.lvNetLogger(NetLogLevel.LV4, "[CloseSocket][Receive] Called");
             Base.InternalSocketClose InternalSocketClose =
                 Base.InternalSocketClose.Parser.ParseFrom(packet.getBytes());
