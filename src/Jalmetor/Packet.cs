@@ -76,11 +76,12 @@ namespace Jalmetor
     
         /// <summary>
         /// Decodes in place and returns this. Only a positive uncompressed size triggers it, and
-        /// the size is not reset, so isCompress stays true afterward.
+        /// the size is then reset, so the next typed listener parses the decoded bytes as they are.
         /// </summary>
         public Packet decompress() {
             if (this.unCompressSize > 0) {
                 this.buf = LZ4.LZ4Codec.Decode(this.buf, 0, this.buf.Length, this.unCompressSize);
+                this.unCompressSize = 0;
             }
             return this;
         }

@@ -174,18 +174,20 @@ namespace Jalmetor.Tests
             var typed = new List<string>();
             var packets = new List<string>();
             Action<SessionAgent, StringValue> onTyped = (s, message) => typed.Add(message.Value);
+            Action<SessionAgent, StringValue> onTypedToo = (s, message) => typed.Add("too " + message.Value);
             session.AddListener(onTyped);
+            session.AddListener(onTypedToo);
             session.AddListener<StringValue>((SessionAgent s, Packet packet) => packets.Add(packet.GetCommand()));
 
             string longText = string.Concat(Enumerable.Repeat("compressed ", 20));
             session.Request(new Packet(new StringValue { Value = longText }));
-            Assert.True(Pump(5, () => typed.Count == 1 && packets.Count == 1));
-            Assert.Equal(longText, typed[0]);
+            Assert.True(Pump(5, () => typed.Count == 2 && packets.Count == 1));
+            Assert.Equal(new[] { longText, "too " + longText }, typed);
 
             session.RemoveListener(onTyped);
             session.Send(new Packet(new StringValue { Value = "short" }));
             Assert.True(Pump(5, () => packets.Count == 2));
-            Assert.Single(typed);
+            Assert.Equal(new[] { longText, "too " + longText, "too short" }, typed);
         }
     }
 }
