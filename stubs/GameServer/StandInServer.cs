@@ -317,7 +317,7 @@ namespace GameServer
                     }
                     else
                     {
-                        createRes.RoomId = CreateRoom(user, create.RoomId, create.GameId, "").Id;
+                        createRes.RoomId = CreateRoom(user, create.RoomId, create.GameId, null).Id;
                         Reply(connection, header, createRes);
                     }
                     break;
