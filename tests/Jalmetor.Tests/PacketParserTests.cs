@@ -11,7 +11,7 @@ namespace Jalmetor.Tests
 {
     public class PacketParserTests
     {
-        static byte[] Frame(string msgName, int seq, byte[] body)
+        internal static byte[] Frame(string msgName, int seq, byte[] body)
         {
             var header = new Base.Header { MsgName = msgName, Seq = seq, BodySize = body.Length };
             byte[] head = header.ToByteArray();

@@ -73,9 +73,7 @@ namespace Jalmetor.Tests
             session.AddListener((SessionAgent s, StringValue m) => received.Add(m.Value));
             foreach (int seq in new[] { 999, 0 })
             {
-                byte[] body = new StringValue { Value = "seq " + seq }.ToByteArray();
-                byte[] head = new Base.Header { MsgName = "StringValue", Seq = seq, BodySize = body.Length }.ToByteArray();
-                byte[] frame = new[] { (byte)head.Length }.Concat(head).Concat(body).ToArray();
+                byte[] frame = PacketParserTests.Frame("StringValue", seq, new StringValue { Value = "seq " + seq }.ToByteArray());
                 Communicator.Receive(frame, 0, frame.Length);
             }
             Assert.True(Pump(2, () => received.Count > 0));
