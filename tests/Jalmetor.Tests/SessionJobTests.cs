@@ -13,10 +13,12 @@ namespace Jalmetor.Tests
 {
     public class SessionJobTests : Harness
     {
-        [Fact]
-        public void S1_ConnectOverTcp_AndToAPortWhereNothingListens()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void S1_S2_ConnectOverTcpAndWebSocket_AndToAPortWhereNothingListens(bool webSocket)
         {
-            Connect();
+            Connect(webSocket);
             Assert.True(Communicator.IsConnected());
             session.Disconnect();
             Expect("OnDisconnect");
@@ -25,16 +27,13 @@ namespace Jalmetor.Tests
             listener.Start();
             int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            session.Connect("127.0.0.1", closedPort);
+            session.Connect(webSocket ? "ws://127.0.0.1" : "127.0.0.1", closedPort);
             Assert.Equal(false, Expect("OnConnect")[0]);
             Assert.False(Communicator.IsConnected());
-        }
+            Pump(0.5);
+            Assert.DoesNotContain(rec.Calls, c => c.Key == "OnDisconnect");
 
-        [Fact]
-        public void S2_ConnectOverWebSocket()
-        {
-            Connect(webSocket: true);
-            Assert.True(Communicator.IsConnected());
+            Connect(webSocket);
         }
 
         [Fact]

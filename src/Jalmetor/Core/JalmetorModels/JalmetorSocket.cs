@@ -41,6 +41,12 @@ namespace Jalmetor.Core.JalmetorModels
 
         public static void Disconnect(object sender, EventArgs e)
         {
+            // A socket whose connect never completed reports its failure through Errors, as a
+            // failed connect.
+            if (!Jalmetor.Network.Communicator.socket.IsSocketConnectInit())
+            {
+                return;
+            }
             Jalmetor.Network.Communicator.socket.SetConnectInit(false);
             Jalmetor.Network.Communicator.onDisconnect("Disconnected");
         }
