@@ -7,7 +7,7 @@ namespace Jalmetor.Tests
     public class UserJobTests : Harness
     {
         [Fact]
-        public void U1_CreateUser_GetUser_GetUsers_RegisterUser_UserId()
+        public void U1_CreateUser_GetUser_GetUsers_RegisterUser_UserId_AndASubIdTooLongForTheHeaderLengthByte()
         {
             var registered = new List<UserAgent>();
             Connector.registerUser = u => registered.Add(u);
@@ -22,6 +22,11 @@ namespace Jalmetor.Tests
                 Assert.Contains(user, Connector.GetUsers());
                 Assert.Equal(new[] { user }, registered);
                 Assert.Equal(account + ":" + sub, user.GetUserId());
+
+                // A header of 256 bytes does not fit the frame's one-byte header length.
+                var header = new Base.Header { MsgName = "StringValue", Service = "game", BodySize = 3 };
+                UserAgent longSub = Connector.CreateUser("game", new string('s', 253 - header.CalculateSize()));
+                Assert.Equal("PacketSizeOverException", Assert.Throws<System.Exception>(() => longSub.Send(new Packet(new StringValue { Value = "x" }))).Message);
             }
             finally
             {

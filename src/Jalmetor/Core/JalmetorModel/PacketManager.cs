@@ -16,7 +16,7 @@ namespace Jalmetor.Core.JalmetorModel
         /// The frame stores the header length in one byte, so the serialised header must also fit
         /// that byte.
         /// </summary>
-        internal const int MAX_HEADER_SIZE = 256;
+        internal const int MAX_HEADER_SIZE = 255;
 
         RequestObject sendRequest;
         ConcurrentQueue<RequestObject> sendQueue = new ConcurrentQueue<RequestObject>();
