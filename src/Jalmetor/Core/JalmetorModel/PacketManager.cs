@@ -160,7 +160,9 @@ namespace Jalmetor.Core.JalmetorModel
         /// </summary>
         public void Timeout()
         {
-            if (sendRequest == null)
+            // The receive thread clears sendRequest when the reply comes, so it is read once here.
+            RequestObject request = sendRequest;
+            if (request == null)
                 return;
 
             if (Jalmetor.Network.Communicator.IsConnected() == false)
@@ -171,18 +173,18 @@ namespace Jalmetor.Core.JalmetorModel
 
             // Expiry is checked before timeout so that a request out of retries is dropped rather
             // than sent again.
-            if (sendRequest.IsExpired())
+            if (request.IsExpired())
             {
-                Jalmetor.Network.Communicator.logger(Jalmetor.Defines.Enums.LogLevel.Warn, "[Timeout] " + sendRequest.header.MsgName + " is Expired!");
-                Jalmetor.Network.Communicator.Timeout(sendRequest);
+                Jalmetor.Network.Communicator.logger(Jalmetor.Defines.Enums.LogLevel.Warn, "[Timeout] " + request.header.MsgName + " is Expired!");
+                Jalmetor.Network.Communicator.Timeout(request);
                 sendRequest = null;
                 return;
             }
 
-            if (sendRequest.IsTimeout())
+            if (request.IsTimeout())
             {
-                Jalmetor.Network.Communicator.logger(Jalmetor.Defines.Enums.LogLevel.Warn, "[Timeout] " + sendRequest.header.MsgName + ". retry " + sendRequest.GetSendCount());
-                this.Send(sendRequest);
+                Jalmetor.Network.Communicator.logger(Jalmetor.Defines.Enums.LogLevel.Warn, "[Timeout] " + request.header.MsgName + ". retry " + request.GetSendCount());
+                this.Send(request);
             }
         }
 
@@ -245,15 +247,17 @@ namespace Jalmetor.Core.JalmetorModel
             // 응답패킷 처리
             if (header.Seq != 0)
             {
+                // Read once, as Timeout and FlushQueue clear it on the main thread.
+                RequestObject request = sendRequest;
                 // req-client 가 없음 => 예상에 없던 서버->클라 응답이거나 왜 오류 -> 무시함.
-                if (sendRequest == null)
+                if (request == null)
                 {
                     recvQueueMsg.Enqueue("[RCV] << this un-awaited packet will be ignored. msg:" + header.MsgName);
                     return;
                 }
 
                 // seq 없거나 수신된 req-seq가 요청하던 패킷의 seq 이면 response 수신 종료
-                if ((header.Seq > 0 && sendRequest.header.Seq == header.Seq))
+                if ((header.Seq > 0 && request.header.Seq == header.Seq))
                 {
                     sendRequest = null;
                 }
