@@ -15,7 +15,7 @@ namespace Jalmetor
     {
         /// <summary>
         /// Keyed by the short type name, which must equal the packet command; two types sharing a
-        /// name share this slot.
+        /// name share this slot, which holds the one added first.
         /// </summary>
         private Dictionary<String, Type>     listenerNames = new Dictionary<String, Type>();
         private Dictionary<Type, List<Delegate>> listenerWithAction = new Dictionary<Type, List<Delegate>>();
@@ -31,6 +31,8 @@ namespace Jalmetor
 
             if (!listenerNames.ContainsKey(type.Name)) {
                 listenerNames.Add(type.Name, type);
+            }
+            if (!listenerWithAction.ContainsKey(type)) {
                 listenerWithAction.Add(type, new List<Delegate>());
             }
             listenerWithAction[type].Add(listener);
@@ -59,18 +61,20 @@ namespace Jalmetor
         }
 
         /// <summary>
-        /// Removes one occurrence; once the list is empty the type and name entries are dropped, so
-        /// an unknown type is never looked up in listenerWithAction.
+        /// Removes one occurrence; once the list is empty the type entry is dropped, and the name
+        /// entry with it when the name holds that type.
         /// </summary>
         internal void RemoveListener(Type type, Delegate listener) {
             string name = type.Name;
-            if (listenerNames.ContainsKey(name)) {
+            if (listenerNames.ContainsKey(name) && listenerWithAction.ContainsKey(type)) {
                 if (listenerWithAction[type].Contains(listener)) {
                     listenerWithAction[type].Remove(listener);
                 }
                 if (listenerWithAction[type].Count == 0) {
                     listenerWithAction.Remove(type);
-                    listenerNames.Remove(name);
+                    if (listenerNames[name] == type) {
+                        listenerNames.Remove(name);
+                    }
                 }
             }
             Communicator.lvNetLogger(NetLogLevel.LV4, $"[PacketDispatcher.RemoveListener] [{name}]");

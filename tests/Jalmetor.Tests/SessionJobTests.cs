@@ -166,7 +166,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void S9_CustomMessages_TypedAndPacketListeners_CompressedReplies_RemoveListener()
+        public void S9_CustomMessages_TypedAndPacketListeners_CompressedReplies_RemoveListener_ATypeOfTheSameName()
         {
             Connect();
             Authenticate();
@@ -183,10 +183,25 @@ namespace Jalmetor.Tests
             Assert.True(Pump(5, () => typed.Count == 2 && packets.Count == 1));
             Assert.Equal(new[] { longText, "too " + longText }, typed);
 
+            Action<SessionAgent, SameName.StringValue> onSameName = (s, message) => typed.Add("same name");
+            session.AddListener(onSameName);
+            session.RemoveListener(onSameName);
             session.RemoveListener(onTyped);
             session.Send(new Packet(new StringValue { Value = "short" }));
             Assert.True(Pump(5, () => packets.Count == 2));
             Assert.Equal(new[] { longText, "too " + longText, "too short" }, typed);
+        }
+    }
+
+    public static class SameName
+    {
+        /// <summary>A message type from another namespace whose short name is StringValue.</summary>
+        public class StringValue : Google.Protobuf.IMessage
+        {
+            public Google.Protobuf.Reflection.MessageDescriptor Descriptor => null;
+            public int CalculateSize() => 0;
+            public void MergeFrom(Google.Protobuf.CodedInputStream input) { }
+            public void WriteTo(Google.Protobuf.CodedOutputStream output) { }
         }
     }
 }
