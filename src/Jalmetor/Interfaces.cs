@@ -173,10 +173,10 @@ namespace Jalmetor
         void OnMoveChannel(UserAgent user, bool result, Payload payload);
     }
 
-    public delegate void DelUserOnSnapshot(UserAgent user, bool result, Payload paload);
+    public delegate void DelUserOnSnapshot(UserAgent user, bool result, Payload payload);
     public interface IUserOnSnapshot
     {
-        void OnSnapshot(UserAgent user, bool result, Payload paload);
+        void OnSnapshot(UserAgent user, bool result, Payload payload);
     }
 
     public delegate void DelUserOnForceLogout(UserAgent user, Payload payload);

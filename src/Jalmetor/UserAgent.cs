@@ -44,7 +44,7 @@ namespace Jalmetor
 		/// Dirty flag for the cached user id; set only when the sub id or account id actually
 		/// changes, so GetUserId rebuilds the string at most once per change.
 		/// </summary>
-		bool userIdChaned = false;
+		bool userIdChanged = false;
 
 		bool isLogin = false;
 
@@ -98,14 +98,14 @@ namespace Jalmetor
 		internal void SetSubId(string subId){
 			if (this.subId != subId) {
 				this.subId = subId;
-				userIdChaned = true;
+				userIdChanged = true;
 			}
 		}
 
 		internal void SetAccountId(string accountId){
 			if (this.accountId != accountId) {
 				this.accountId = accountId;
-				userIdChaned = true;
+				userIdChanged = true;
 			}
 		}
 
@@ -127,14 +127,14 @@ namespace Jalmetor
 		/// flag is set; if neither setter ever changed a value, the cached id stays null.
 		/// </summary>
 		public string GetUserId(){
-			if (userIdChaned) {
+			if (userIdChanged) {
 				if (subId.Length == 0) {
 					userId = accountId;
 				} else {
 					userId = accountId + ":" + subId;
 				}
 
-				userIdChaned = false;
+				userIdChanged = false;
 			}
 
 			return userId;

@@ -35,7 +35,7 @@ namespace Jalmetor.Tests
         public void OnLeaveRoom(UserAgent user, bool result, string roomId, Payload payload) { Add("OnLeaveRoom", result, roomId, payload); }
         public void OnForceLeaveRoom(UserAgent user, string roomId, Payload payload) { Add("OnForceLeaveRoom", roomId, payload); }
         public void OnMoveChannel(UserAgent user, bool result, Payload payload) { Add("OnMoveChannel", result, payload); }
-        public void OnSnapshot(UserAgent user, bool result, Payload paload) { Add("OnSnapshot", result, paload); }
+        public void OnSnapshot(UserAgent user, bool result, Payload payload) { Add("OnSnapshot", result, payload); }
         public void OnForceLogout(UserAgent user, Payload payload) { Add("OnForceLogout", payload); }
         public void OnError(UserAgent user, ErrorCode errorCode, UserCommands command) { Add("OnError", errorCode, command); }
         public void OnError(UserAgent user, ErrorCode errorCode, string command) { Add("OnError", errorCode, command); }

@@ -32,11 +32,11 @@ namespace Jalmetor.Core.JalmetorModel
         public void Receive(byte[] data, int offset, int count)
         {
             memStream.Write(data, offset, count);
-            ReceiveInteranl(memStream);
+            ReceiveInternal(memStream);
 
         }
 
-        void ReceiveInteranl(MemoryStream stream)
+        void ReceiveInternal(MemoryStream stream)
         {
             if (stream.CanRead)
             {
@@ -87,7 +87,7 @@ namespace Jalmetor.Core.JalmetorModel
                 {
                     memStream.Write(stream.GetBuffer(),
                         packetSize, (int)stream.Length - packetSize);
-                    ReceiveInteranl(memStream);
+                    ReceiveInternal(memStream);
                 }
             }
         }
