@@ -20,14 +20,14 @@ namespace Jalmetor.Core.JalmetorModels
         {
         }
 
-        #region Tcp Event Handler
-        public static void WebSocketDataReceivedEventArgs(object sender, WebSocket4Net.DataReceivedEventArgs e)
+        #region Socket Event Handlers
+        public static void WebSocketDataReceived(object sender, WebSocket4Net.DataReceivedEventArgs e)
         {
             // WebSocket frames arrive whole, so the full array from offset 0 is passed on.
             Jalmetor.Network.Communicator.Receive(e.Data, 0, e.Data.Length);
         }
 
-        public static void TcpDataReceivedEventArgs(object sender, SuperSocket.ClientEngine.DataEventArgs e)
+        public static void TcpDataReceived(object sender, SuperSocket.ClientEngine.DataEventArgs e)
         {
             // TCP data may be a slice of a larger buffer, so offset and length must be kept.
             Jalmetor.Network.Communicator.Receive(e.Data, e.Offset, e.Length);
@@ -138,7 +138,7 @@ namespace Jalmetor.Core.JalmetorModels
         {
             tcpSession.Connected += JalmetorSocket.Connect;
             tcpSession.Closed += JalmetorSocket.Disconnect;
-            tcpSession.DataReceived += JalmetorSocket.TcpDataReceivedEventArgs;
+            tcpSession.DataReceived += JalmetorSocket.TcpDataReceived;
             tcpSession.Error += JalmetorSocket.Errors;
         }
 
@@ -181,7 +181,7 @@ namespace Jalmetor.Core.JalmetorModels
             // reach Disconnect.
             tcpSession.Connected -= JalmetorSocket.Connect;
             tcpSession.Closed -= JalmetorSocket.Disconnect;
-            tcpSession.DataReceived -= JalmetorSocket.TcpDataReceivedEventArgs;
+            tcpSession.DataReceived -= JalmetorSocket.TcpDataReceived;
             tcpSession.Error -= JalmetorSocket.Errors;
         }
     }

@@ -28,7 +28,7 @@ namespace Jalmetor.Core.JalmetorModels
 
         protected void OnReceived(object sender, DataReceivedEventArgs e)
         {
-            JalmetorSocket.WebSocketDataReceivedEventArgs(sender, e);
+            JalmetorSocket.WebSocketDataReceived(sender, e);
         }
 
         protected void OnClosed(object sender, System.EventArgs e)
