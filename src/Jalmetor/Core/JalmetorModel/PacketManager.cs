@@ -235,7 +235,6 @@ namespace Jalmetor.Core.JalmetorModel
         /// </summary>
         public void Receive(JalmetorPacket jalmetorPacket)
         {
-            string msgName = jalmetorPacket.getCommand();
             var header = jalmetorPacket.getHeader().BaseHeader;
 
             // prints

@@ -79,9 +79,7 @@ namespace Jalmetor.Network.Message
 
             // Converts the protobuf enum to the client enum by numeric value, so both enums must
             // keep matching numbers.
-            AutoJoinRoomResultType resultType =
-                (AutoJoinRoomResultType) Enum.ToObject(typeof(AutoJoinRoomResultType),
-                    autoJoinRoomRes.ResultType.GetHashCode());
+            AutoJoinRoomResultType resultType = (AutoJoinRoomResultType)autoJoinRoomRes.ResultType;
             Jalmetor.Core.JalmetorModel.Header header = jalmetorPacket.getHeader();
             user.OnAutoJoinRoom(header.BaseHeader.Seq,
                 resultType,
@@ -154,7 +152,6 @@ namespace Jalmetor.Network.Message
         public void Receive(SessionAgent session, JalmetorPacket packet)
         {
             Communicator.lvNetLogger(NetLogLevel.LV4, "[Connect][Receive] Called");
-            var header = packet.getHeader().BaseHeader;
             var res = InternalConnect.Parser.ParseFrom(packet.getPacket().GetBytes());
             if (res.Result == true)
             {
@@ -218,10 +215,10 @@ namespace Jalmetor.Network.Message
         public void Receive(UserAgent user, JalmetorPacket packet)
         {
             Communicator.lvNetLogger(NetLogLevel.LV4, "[ForceLogout][Receive] Called");
-            ForceLogoutNoti forceLogoutRecv = ForceLogoutNoti.Parser.ParseFrom(packet.getBytes());
+            ForceLogoutNoti forceLogoutNoti = ForceLogoutNoti.Parser.ParseFrom(packet.getBytes());
             user.SetLogin(false);
             user.OnForceLogout(packet.getHeader().BaseHeader.Seq,
-                new Payload().addAll(PayloadConverter.convert(forceLogoutRecv.Payload)));
+                new Payload().addAll(PayloadConverter.convert(forceLogoutNoti.Payload)));
         }
     }
 
@@ -297,9 +294,9 @@ namespace Jalmetor.Network.Message
             }
 
             SessionAgent sa = Connector.GetSessionAgent();
-            var InternalSocketClose = new Base.InternalSocketClose();
-            InternalSocketClose.Reason = reason;
-            sa.Receive(new JalmetorPacket(InternalSocketClose));
+            var internalSocketClose = new Base.InternalSocketClose();
+            internalSocketClose.Reason = reason;
+            sa.Receive(new JalmetorPacket(internalSocketClose));
         }
 
         public void Receive(SessionAgent session, JalmetorPacket packet)
@@ -310,9 +307,9 @@ namespace Jalmetor.Network.Message
             Communicator.Clear();
             Communicator.FlushNetworkQueue();
             Communicator.lvNetLogger(NetLogLevel.LV4, "[CloseSocket][Receive] Called");
-            Base.InternalSocketClose InternalSocketClose =
+            Base.InternalSocketClose internalSocketClose =
                 Base.InternalSocketClose.Parser.ParseFrom(packet.getBytes());
-            session.OnDisconnect(packet.getHeader().BaseHeader.Seq, InternalSocketClose.Reason);
+            session.OnDisconnect(packet.getHeader().BaseHeader.Seq, internalSocketClose.Reason);
         }
     }
 
@@ -546,8 +543,8 @@ namespace Jalmetor.Network.Message
         public void Receive(UserAgent user, JalmetorPacket packet)
         {
             Communicator.lvNetLogger(NetLogLevel.LV4, "[Snapshot][Receive] Called");
-            SnapshotRes SnapshotRes = SnapshotRes.Parser.ParseFrom(packet.getBytes());
-            if (SnapshotRes.ResultCode == ResultCode.Error)
+            SnapshotRes snapshotRes = SnapshotRes.Parser.ParseFrom(packet.getBytes());
+            if (snapshotRes.ResultCode == ResultCode.Error)
             {
                 user.OnError(packet.getHeader().GetHeaderErrorCode(), UserCommands.SNAPSHOT);
                 return;
@@ -555,8 +552,8 @@ namespace Jalmetor.Network.Message
 
             Base.Header header = packet.getHeader().BaseHeader;
             user.OnSnapshot(header.Seq,
-                SnapshotRes.ResultCode == ResultCode.True,
-                new Payload().addAll(PayloadConverter.convert(SnapshotRes.Payload)));
+                snapshotRes.ResultCode == ResultCode.True,
+                new Payload().addAll(PayloadConverter.convert(snapshotRes.Payload)));
         }
     }
 }
