@@ -16,7 +16,7 @@ namespace Jalmetor.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void S1_S2_ConnectOverTcpAndWebSocket_AndToAPortWhereNothingListens(bool webSocket)
+        public void ConnectOverTcpAndWebSocket_AndToAPortWhereNothingListens(bool webSocket)
         {
             Connect(webSocket);
             Assert.True(Communicator.IsConnected());
@@ -37,7 +37,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void S3_Authenticate_GivesTheAccountToSessionAndUsers_AndARefusedAccountFails()
+        public void Authenticate_GivesTheAccountToSessionAndUsers_AndARefusedAccountFails()
         {
             Connect();
             UserAgent user = Connector.CreateUser("game", Unique(""));
@@ -56,7 +56,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void S4_ChannelList()
+        public void ChannelList()
         {
             Connect();
             Authenticate();
@@ -67,7 +67,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void S5_ChannelInfo_OnePayloadPerChannel()
+        public void ChannelInfo_OnePayloadPerChannel()
         {
             Connect();
             Authenticate();
@@ -97,7 +97,7 @@ namespace Jalmetor.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void S6_DisconnectCloseSocketAndServerClosing_EachEndInOneOnDisconnect(bool webSocket)
+        public void DisconnectCloseSocketAndServerClosing_EachEndInOneOnDisconnect(bool webSocket)
         {
             var ways = new Action<StandInServer>[] { s => session.Disconnect(), s => Connector.CloseSocket(), s => s.Stop() };
             foreach (var way in ways)
@@ -116,7 +116,7 @@ namespace Jalmetor.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void S7_KeepAlive_PongsKeepTheSession_ASilentServerEndsIt(bool webSocket)
+        public void KeepAlive_PongsKeepTheSession_ASilentServerEndsIt(bool webSocket)
         {
             Connector.pingInterval = 1;
             Connector.pingDisconnectCount = 2;
@@ -140,7 +140,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void S8_RequestTimeout_ReportsTheCommandOrTheCustomMessageName()
+        public void RequestTimeout_ReportsTheCommandOrTheCustomMessageName()
         {
             Connector.defaultReqestTimeout = 1;
             Connect();
@@ -166,7 +166,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void S9_CustomMessages_TypedAndPacketListeners_CompressedReplies_RemoveListener_ATypeOfTheSameName()
+        public void CustomMessages_TypedAndPacketListeners_CompressedReplies_RemoveListener_ATypeOfTheSameName()
         {
             Connect();
             Authenticate();

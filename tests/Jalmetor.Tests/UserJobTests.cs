@@ -7,7 +7,7 @@ namespace Jalmetor.Tests
     public class UserJobTests : Harness
     {
         [Fact]
-        public void U1_CreateUser_GetUser_GetUsers_RegisterUser_UserId_AndASubIdTooLongForTheHeaderLengthByte()
+        public void CreateUser_GetUser_GetUsers_RegisterUser_UserId_AndASubIdTooLongForTheHeaderLengthByte()
         {
             var registered = new List<UserAgent>();
             Connector.registerUser = u => registered.Add(u);
@@ -35,7 +35,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U2_Login_ReloginBackInTheRoom_AndLoginUnderAnotherServiceIsAnError()
+        public void Login_ReloginBackInTheRoom_AndLoginUnderAnotherServiceIsAnError()
         {
             Connect();
             string account = Authenticate();
@@ -66,7 +66,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U3_Logout_AndLogoutWithCallback()
+        public void Logout_AndLogoutWithCallback()
         {
             Connect();
             Authenticate();
@@ -87,7 +87,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U4_CreateRoom_AndAgainWhileInARoomIsAnError()
+        public void CreateRoom_AndAgainWhileInARoomIsAnError()
         {
             Connect();
             Authenticate();
@@ -105,7 +105,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U5_JoinRoom_AndAnUnknownRoomIsAnError()
+        public void JoinRoom_AndAnUnknownRoomIsAnError()
         {
             Connect();
             Authenticate();
@@ -126,7 +126,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U6_AutoJoinRoom_NotFoundThenCreateThenJoin()
+        public void AutoJoinRoom_NotFoundThenCreateThenJoin()
         {
             Connect();
             Authenticate();
@@ -145,7 +145,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U7_NamedRoomJoin_SameNameSameRoom()
+        public void NamedRoomJoin_SameNameSameRoom()
         {
             Connect();
             Authenticate();
@@ -160,7 +160,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U8_LeaveRoom_AndAgainWhenInNoRoom()
+        public void LeaveRoom_AndAgainWhenInNoRoom()
         {
             Connect();
             Authenticate();
@@ -176,7 +176,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U9_MoveChannel_AndAPushedMove()
+        public void MoveChannel_AndAPushedMove()
         {
             Connect();
             Authenticate();
@@ -190,7 +190,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U10_Snapshot_FramesInPriorityOrderThenTheReply()
+        public void Snapshot_FramesInPriorityOrderThenTheReply()
         {
             Connect();
             Authenticate();
@@ -214,7 +214,7 @@ namespace Jalmetor.Tests
         }
 
         [Fact]
-        public void U11_ServerPushes_ForceLeaveRoomAndForceLogout()
+        public void ServerPushes_ForceLeaveRoomAndForceLogout()
         {
             Connect();
             Authenticate();
