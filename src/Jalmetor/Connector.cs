@@ -38,7 +38,7 @@ namespace Jalmetor
         public static int pingDisconnectCount = 5;
         public static int pingInterval = 3;
 
-        static Dictionary<string, IUserListener> userFactorys = new Dictionary<string, IUserListener>();
+        static Dictionary<string, IUserListener> userFactories = new Dictionary<string, IUserListener>();
         static Dictionary<string, Dictionary<string, UserAgent>> userInstances = new Dictionary<string, Dictionary<string, UserAgent>>();
 
         public static Action<UserAgent> registerUser = (UserAgent user) =>

@@ -173,7 +173,7 @@ namespace Jalmetor
 		}
 
 		/// <summary>
-		/// Createrooms this instance.
+		/// Creates a room, with this user's service id as the game id.
 		/// </summary>
 		public void CreateRoom(Payload payload = null)
 		{
@@ -181,7 +181,7 @@ namespace Jalmetor
 		}
 
 		/// <summary>
-		/// Createrooms the specified gameId and payload.
+		/// Creates a room for the given game.
 		/// </summary>
 		/// <param name="gameId">Game identifier.</param>
 		/// <param name="payload">Payload.</param>
@@ -228,9 +228,10 @@ namespace Jalmetor
 		}
 
 		/// <summary>
-		/// Autoes the join room.
+		/// Joins a room of the game, or creates one when none is found and isCreateRoomIfNotJoinRoom
+		/// is true.
 		/// </summary>
-		/// <param name="isCreateRoomIfNotJoinRoom">If set to <c>true</c> is create room if not join room.</param>
+		/// <param name="isCreateRoomIfNotJoinRoom">Whether a room is created when none can be joined.</param>
 		/// <param name="payload">Payload.</param>
 		public void AutoJoinRoom(bool isCreateRoomIfNotJoinRoom, string gameId, Payload payload = null)
 		{
@@ -252,7 +253,7 @@ namespace Jalmetor
 		}
 
 		/// <summary>
-		/// Joins the room s by name.
+		/// Joins the room of the given name.
 		/// </summary>
 		/// <param name="roomName">Room name.</param>
 		/// <param name="payload">Payload.</param>
@@ -293,7 +294,7 @@ namespace Jalmetor
 		}
 
 		/// <summary>
-		/// Snaps the shot.
+		/// Asks for a snapshot of this user.
 		/// </summary>
 		/// <param name="payload">Payload.</param>
 		public void Snapshot(Payload payload = null) {

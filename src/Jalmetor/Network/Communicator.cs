@@ -21,7 +21,7 @@ namespace Jalmetor.Network
     {
         internal static Action<LogLevel, string> logger = (LogLevel level, string s) => { };
         internal static Action<NetLogLevel, string> lvNetLogger = (NetLogLevel level, string log) => { };
-        internal static Action<RequestObject> onTimeoutted = (RequestObject ro) => { };
+        internal static Action<RequestObject> onTimedOut = (RequestObject ro) => { };
         /// <summary>
         /// Unlike the other hooks, this one has a real default that drives the internal
         /// socket-close path.
